@@ -30,8 +30,8 @@ namespace Scan2PDF
 
         #region Initialize code
         /// <summary>
-        /// One scanner is selected automatically. With two or more, the return skips BindList, so
-        /// the page list is not loaded at startup.
+        /// One scanner is selected automatically. With two or more, counting stops and the user
+        /// picks one with Select Scanner; the page list is loaded either way.
         /// </summary>
         private void Initialize()
         {
@@ -43,7 +43,7 @@ namespace Scan2PDF
                     if (info.Type == WiaDeviceType.ScannerDeviceType)
                     {
                         mScannersCount++;
-                        if (mScannersCount > 1) return;
+                        if (mScannersCount > 1) break;
                     }
                 }
                 if (mScannersCount == 1)
@@ -67,6 +67,23 @@ namespace Scan2PDF
                 // and Cache.DeleteEntries cast to.
                 lstPages.ItemsSource = ds.Tables["T"].DefaultView;
                 lblPageCount.Content = lstPages.Items.Count.ToString();
+            }
+            catch (Exception er)
+            {
+                ShowException(er);
+            }
+        }
+
+        private void btnSelScanner_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                CommonDialogClass dlg = new CommonDialogClass();
+                // A null result means the selection was cancelled; the scanner chosen before stays.
+                Device device = dlg.ShowSelectDevice(WiaDeviceType.ScannerDeviceType, true, false);
+                if (device == null) return;
+                mDevice = device;
+                lblDevice.Content = mDevice.Properties["Name"].get_Value().ToString();
             }
             catch (Exception er)
             {
@@ -255,7 +272,7 @@ namespace Scan2PDF
                 sfd.Filter = "PDF Documents (.pdf)|*.pdf";
                 if ((bool)sfd.ShowDialog(this))
                 {
-                    Document document = new Document(PageSize.LETTER);
+                    Document document = new Document(PageSize.Letter);
                     // One inch (72 pt) is taken off each dimension, leaving half an inch of margin
                     // per side. For letter, 612x792 gives 540x720.
                     float documentWidth = document.PageSize.Width - INCH_TO_POINT;
