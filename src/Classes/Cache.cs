@@ -91,8 +91,11 @@ namespace Scan2PDF.Classes
                     {
                         // The scavenger must start only after mCacheDS is set, because it reads
                         // the table on each pass.
+                        // ReleaseObjects cancels it, which a worker allows only when it says so.
+                        mScavenger.WorkerSupportsCancellation = true;
                         mScavenger.DoWork += new DoWorkEventHandler(mScavenger_DoWork);
                         mScavenger.RunWorkerAsync();
+                        mStartedScavenger = true;
                     }
                     return mCacheDS;
                 }
@@ -163,7 +166,8 @@ namespace Scan2PDF.Classes
             // temp folder, so that file is removed and only its name is reused.
             String FilePath = Path.GetTempFileName(); //temporary random name
             if (File.Exists(FilePath)) File.Delete(FilePath); //since it creates the file already
-            FilePath = TempPath + @"\" + Path.GetFileName(FilePath) + ".png"; //store it in our path
+            // Combined as the scavenger's FileInfo.FullName gives it, so the row matches the file.
+            FilePath = Path.Combine(TempPath, Path.GetFileName(FilePath) + ".png"); //store it in our path
 
             // The file is written before its row is added, so the scavenger never finds a row
             // without a file.
