@@ -15,6 +15,12 @@ namespace Scan2PDF
 {
 	public partial class FrmMain
 	{
+		private void FrmMain_Load(object sender, EventArgs e)
+		{
+			CmbCategories.Items.Clear();
+			CmbCategories.Items.AddRange(MdlXml.GetNames());
+		}
+
 		private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// End the application
@@ -118,6 +124,8 @@ namespace Scan2PDF
 		private void ScanPathToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			My.MyProject.Forms.FrmXmlEditor.ShowDialog();
+			// The list offers what the editor saved.
+			FrmMain_Load(sender, e);
 		}
 
 	
