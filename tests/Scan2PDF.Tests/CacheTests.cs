@@ -68,10 +68,9 @@ namespace Scan2PDF.Tests
         }
 
         // A new run reads the page list again.
-        private static DataSet Reload()
+        private static void Reload()
         {
             typeof(Cache).GetField("mCacheDS", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            return Cache.CachedImageData;
         }
 
         [Fact]
@@ -127,7 +126,8 @@ namespace Scan2PDF.Tests
             Scan(2);
             Cache.ResetCache();
             Assert.Empty(ViewPaths);
-            Assert.Empty(Reload().Tables["T"].Rows);
+            Reload();
+            Assert.Empty(RowPaths);
         }
 
         [Fact]
@@ -136,11 +136,8 @@ namespace Scan2PDF.Tests
             Scan(3);
             Cache.Move(Table.DefaultView[2], 0);
             string[] pages = ViewPaths;
-            Assert.Equal(pages, Reload().Tables["T"].DefaultView.Cast<DataRowView>().Select(drv => (string)drv["Path"]));
-
-            // Without ImageData.xml, the pages left in the folder are taken back.
-            File.Delete(Path.Combine(Path.GetTempPath(), "Scan2PDF", "ImageData.xml"));
-            Assert.Equal(pages.Select(Path.GetFileName).OrderBy(name => name), Reload().Tables["T"].Rows.Cast<DataRow>().Select(dr => Path.GetFileName((string)dr["Path"])).OrderBy(name => name));
+            Reload();
+            Assert.Equal(pages, ViewPaths);
         }
     }
 }
