@@ -10,11 +10,11 @@ using Scanner;
 
 namespace WIA
 {
-    public enum WiaDeviceType { ScannerDeviceType = 1 }
+    public enum WiaDeviceType { ScannerDeviceType }
 
-    public enum WiaImageIntent { UnspecifiedIntent = 0 }
+    public enum WiaImageIntent { UnspecifiedIntent }
 
-    public enum WiaImageBias { MaximizeQuality = 131072 }
+    public enum WiaImageBias { MaximizeQuality }
 
     public static class FormatID
     {

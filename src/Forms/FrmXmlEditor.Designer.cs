@@ -5,25 +5,6 @@ namespace Scan2PDF
 {
 	public partial class FrmXmlEditor : System.Windows.Forms.Form
 	{
-		private System.ComponentModel.IContainer components;
-
-		//Form overrides dispose to clean up the component list.
-		[DebuggerNonUserCode()]
-		protected override void Dispose(bool disposing)
-		{
-			try
-			{
-				if (disposing && components != null)
-				{
-					components.Dispose();
-				}
-			}
-			finally
-			{
-				base.Dispose(disposing);
-			}
-		}
-
 		public FrmXmlEditor()
 		{
 			this.Load += new System.EventHandler(this.FrmXmlEditor_Load);
