@@ -3,7 +3,6 @@
 // SCANNER_FEED (see Feeder).
 using System;
 using System.Drawing;
-using System.IO;
 using Scanner;
 
 namespace Twain
@@ -16,13 +15,7 @@ namespace Twain
         /// <summary>Scans one sheet and hands it on as a bitmap, or gives null when there is no paper.</summary>
         public Bitmap Acquire()
         {
-            byte[] sheet = Feeder.Take();
-            if (sheet == null) return null;
-            using (MemoryStream input = new MemoryStream(sheet))
-            using (Image image = Image.FromStream(input))
-            {
-                return new Bitmap(image);
-            }
+            return Feeder.Take();
         }
     }
 }

@@ -72,7 +72,7 @@ namespace WIA
 
     public class Item
     {
-        internal byte[] Sheet;
+        internal Bitmap Sheet;
     }
 
     public class ImageFile
@@ -95,7 +95,7 @@ namespace WIA
         /// <summary>Takes a sheet from the feeder; with no paper the scan is cancelled and gives null.</summary>
         public IItems ShowSelectItems(Device device, WiaImageIntent intent, WiaImageBias bias, bool singleSelect, bool useCommonUI, bool cancelError)
         {
-            byte[] sheet = Feeder.Take();
+            Bitmap sheet = Feeder.Take();
             if (sheet == null) return null;
             return new Items { new Item { Sheet = sheet } };
         }
@@ -103,11 +103,9 @@ namespace WIA
         /// <summary>Gives the item's image in the format asked for.</summary>
         public object ShowTransfer(Item item, string formatID, bool cancelError)
         {
-            using (MemoryStream input = new MemoryStream(item.Sheet))
-            using (Image image = Image.FromStream(input))
             using (MemoryStream output = new MemoryStream())
             {
-                image.Save(output, new ImageFormat(new Guid(formatID)));
+                item.Sheet.Save(output, new ImageFormat(new Guid(formatID)));
                 return new ImageFile(output.ToArray());
             }
         }
