@@ -19,6 +19,9 @@ namespace Scan2PDF.Classes
         private static DataSet mCacheDS;
         private static BackgroundWorker mScavenger = new BackgroundWorker();
         private static bool mStartedScavenger = false;
+        // Held by the scavenger while it checks a file against the rows, and by each change that
+        // leaves a page's file without its row until the change is done.
+        private static Object mTableLock = new Object();
         /// <summary>
         /// Creates a new empty dataset. The cache is saved to disk with the new empty set.
         /// </summary>
@@ -118,13 +121,16 @@ namespace Scan2PDF.Classes
                     {
                         if (fi.Extension.ToLower().Contains("png"))
                         {
-                            // Doubling single quotes keeps a quote in a path from ending the
-                            // filter string literal.
-                            DataView dv = new DataView(mCacheDS.Tables["T"], "Path = '" + fi.FullName.Replace("'", "''") + "'", "", DataViewRowState.CurrentRows);
-                            if (dv.Count == 0)
+                            lock (mTableLock)
                             {
-                                fi.Delete();
-                            }                
+                                // Doubling single quotes keeps a quote in a path from ending the
+                                // filter string literal.
+                                DataView dv = new DataView(mCacheDS.Tables["T"], "Path = '" + fi.FullName.Replace("'", "''") + "'", "", DataViewRowState.CurrentRows);
+                                if (dv.Count == 0)
+                                {
+                                    fi.Delete();
+                                }
+                            }
                         }
                     }
                 }
@@ -170,14 +176,17 @@ namespace Scan2PDF.Classes
             FilePath = Path.Combine(TempPath, Path.GetFileName(FilePath) + ".png"); //store it in our path
 
             // The file is written before its row is added, so the scavenger never finds a row
-            // without a file.
-            ImgFile.SaveFile(FilePath);
+            // without a file. The lock keeps it from finding the file without its row meanwhile.
+            lock (mTableLock)
+            {
+                ImgFile.SaveFile(FilePath);
 
-            DataTable dt = mCacheDS.Tables["T"];
-            DataRow dr = dt.NewRow();
-            dr["Path"] = FilePath;
-            // Adding the row keeps the new PNG from being deleted as an orphan.
-            dt.Rows.Add(dr);
+                DataTable dt = mCacheDS.Tables["T"];
+                DataRow dr = dt.NewRow();
+                dr["Path"] = FilePath;
+                // Adding the row keeps the new PNG from being deleted as an orphan.
+                dt.Rows.Add(dr);
+            }
             SaveCache(); //Commit changes to disk
             return FilePath;
         }
@@ -190,10 +199,13 @@ namespace Scan2PDF.Classes
             DataTable dt = mCacheDS.Tables["T"];
             // Removing a row takes its view out of the bound SelectedItems list, so the loop
             // always takes item 0 until the list is empty. Indexing forward would skip items.
-            while (entries.Count > 0)
+            lock (mTableLock)
             {
-                DataRowView Drv = (DataRowView)entries[0];
-                dt.Rows.Remove(Drv.Row); //Delete the new row entity from the dataview
+                while (entries.Count > 0)
+                {
+                    DataRowView Drv = (DataRowView)entries[0];
+                    dt.Rows.Remove(Drv.Row); //Delete the new row entity from the dataview
+                }
             }
             SaveCache(); //Commit changes to disk  
         }
@@ -209,18 +221,22 @@ namespace Scan2PDF.Classes
             DataRowView ToMove = (DataRowView)row;
             DataTable internalTable = mCacheDS.Tables["T"];
             Object[] objArr = ToMove.Row.ItemArray;
-            internalTable.Rows.Remove(ToMove.Row);
-            DataRow newRow = internalTable.NewRow();
-            newRow.ItemArray = objArr;
-            // Positions are counted after the removal. A pos equal to or past the new count
-            // appends the row.
-            if (pos < internalTable.Rows.Count)
+            // The lock keeps the scavenger from deleting the page's file while its row is out.
+            lock (mTableLock)
             {
-                internalTable.Rows.InsertAt(newRow, pos);
-            }
-            else
-            {
-                internalTable.Rows.Add(newRow);
+                internalTable.Rows.Remove(ToMove.Row);
+                DataRow newRow = internalTable.NewRow();
+                newRow.ItemArray = objArr;
+                // Positions are counted after the removal. A pos equal to or past the new count
+                // appends the row.
+                if (pos < internalTable.Rows.Count)
+                {
+                    internalTable.Rows.InsertAt(newRow, pos);
+                }
+                else
+                {
+                    internalTable.Rows.Add(newRow);
+                }
             }
             SaveCache();
         }

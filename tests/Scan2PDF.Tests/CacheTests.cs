@@ -1,10 +1,12 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using Scan2PDF.Classes;
 using WIA;
 using Xunit;
@@ -76,6 +78,8 @@ namespace Scan2PDF.Tests
         [Fact]
         public void ScannedSheetBecomesRowAndPngFile()
         {
+            // A scavenger pass that comes after the file is written and before its row is added.
+            Table.TableNewRow += (sender, e) => Thread.Sleep(600);
             Scan(1);
             string page = Assert.Single(RowPaths);
             Assert.Equal(new Size(100, 50), Feed.SizeOf(page));
@@ -89,6 +93,8 @@ namespace Scan2PDF.Tests
         public void MoveLeftAndRightReorderTheListAndTheRows()
         {
             Scan(3);
+            // A scavenger pass that comes while the moved row is out of the table.
+            Table.RowDeleted += (sender, e) => Thread.Sleep(600);
             // Move Left on the third page: Cache.Move(item, SelectedIndex - 1).
             Cache.Move(Table.DefaultView[2], 1);
             Assert.Equal(new[] { 100, 300, 200 }, Widths);
@@ -98,6 +104,7 @@ namespace Scan2PDF.Tests
             Cache.Move(Table.DefaultView[1], 2);
             Assert.Equal(new[] { 300, 200, 100 }, Widths);
             Assert.Equal(ViewPaths, RowPaths);
+            Assert.All(RowPaths, page => Assert.True(File.Exists(page)));
         }
 
         [Fact]
@@ -118,6 +125,11 @@ namespace Scan2PDF.Tests
             Cache.ResetCache();
             Thread.Sleep(600);
             Assert.True(File.Exists(pages[1]));
+
+            // The next run starts it again, outside the test's context, which would wait for it to end.
+            BackgroundWorker scavenger = (BackgroundWorker)typeof(Cache).GetField("mScavenger", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            WaitFor(() => !scavenger.IsBusy);
+            Task.Run(() => scavenger.RunWorkerAsync()).Wait();
         }
 
         [Fact]
