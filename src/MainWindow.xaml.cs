@@ -277,7 +277,9 @@ namespace Scan2PDF
                     // per side. For letter, 612x792 gives 540x720.
                     float documentWidth = document.PageSize.Width - INCH_TO_POINT;
                     float documentHeight = document.PageSize.Height - INCH_TO_POINT;
-                    PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(sfd.FileName, FileMode.Create));
+                    // Disposed when this block is left, also when a page fails, so the file is not kept open.
+                    using FileStream stream = new FileStream(sfd.FileName, FileMode.Create);
+                    PdfWriter writer = PdfWriter.GetInstance(document, stream);
                     document.Open();
                     DataSet CachedData = Cache.CachedImageData;
                     DataTable dt = CachedData.Tables["T"];
