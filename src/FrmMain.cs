@@ -109,7 +109,7 @@ namespace Scan2PDF
 			Document document = new Document(PageSize.A4, 10, 10, 10, 20); // left, right, top, bottom margins
 			//passing a FileStream to the PdfWriter constructor means
 			//the PDF will be written to the file immediately, hence less memory usage
-			PdfWriter Writer = PdfWriter.GetInstance(document, new FileStream("q1.pdf", FileMode.Create));
+			PdfWriter.GetInstance(document, new FileStream("q1.pdf", FileMode.Create));
 			document.Open();
 
 			document.Add(new Paragraph("Jpg"));

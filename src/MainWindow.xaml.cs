@@ -136,7 +136,7 @@ namespace Scan2PDF
                     // Each item is sent as PNG to match the *png filter that the cache and
                     // scavenger use.
                     ImageFile scanFile = (ImageFile)dlg.ShowTransfer(item, FormatID.wiaFormatPNG, false);
-                    String FileName = Cache.SaveImage(scanFile);
+                    Cache.SaveImage(scanFile);
                 }
                 BindList();
             }

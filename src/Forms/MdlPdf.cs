@@ -11,7 +11,7 @@ namespace Scan2PDF
 		internal static void SaveToPdf(string fileName, List<string> pages, int width, int height)
 		{
 			Document document = new Document(PageSize.A4, 10, 10, 10, 20); // left, right, top, bottom margins
-			PdfWriter Writer = PdfWriter.GetInstance(document, new FileStream(fileName, FileMode.Create));
+			PdfWriter.GetInstance(document, new FileStream(fileName, FileMode.Create));
 			document.Open();
 			foreach (string page in pages)
 			{
