@@ -287,19 +287,19 @@ namespace Scan2PDF
                     {
                         document.NewPage();
                         iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(dr["Path"].ToString());
-                        float width_percent = documentWidth / image.Width;
-                        float height_percent = documentHeight / image.Height;
+                        float width_ratio = documentWidth / image.Width;
+                        float height_ratio = documentHeight / image.Height;
 
                         // The smaller ratio fits the whole image inside the area and keeps its
                         // aspect ratio.
-                        float percent = width_percent < height_percent ? width_percent : height_percent;
+                        float ratio = width_ratio < height_ratio ? width_ratio : height_ratio;
 
                         // This centres the scaled image on the page. For example, a scaled width
                         // of 500 on letter gives x = (72 + 540 - 500) / 2 = 56, which is (612 -
                         // 500) / 2.
-                        image.SetAbsolutePosition((INCH_TO_POINT + documentWidth - image.Width * percent) / 2, (INCH_TO_POINT + documentHeight - image.Height * percent) / 2);
+                        image.SetAbsolutePosition((INCH_TO_POINT + documentWidth - image.Width * ratio) / 2, (INCH_TO_POINT + documentHeight - image.Height * ratio) / 2);
                         // ScalePercent expects percent, so the ratio is multiplied by 100.
-                        image.ScalePercent(percent * 100, percent * 100);
+                        image.ScalePercent(ratio * 100, ratio * 100);
 
                          document.Add(image);
                     }
