@@ -33,7 +33,7 @@ namespace Scan2PDF
 			Today = Conversions.ToString(DateAndTime.Day(DateAndTime.Now));
 			// The folder name is built only while TmpPath is empty, so every later scan reuses the
 			// same folder and adds pages to it.
-			if (Operators.CompareString(MdlScan.TmpPath, "", false) == 0)
+			if (MdlScan.TmpPath == "")
 			{
 				MdlScan.TmpPath = Application.StartupPath + "\\Temp\\" + Conversions.ToString(DateAndTime.Year(DateAndTime.Now)) + Conversions.ToString(DateAndTime.Month(DateAndTime.Now)) + Today + Conversions.ToString(DateAndTime.Hour(DateAndTime.Now)) + Conversions.ToString(DateAndTime.Minute(DateAndTime.Now)) + Conversions.ToString(DateAndTime.Second(DateAndTime.Now)) + "\\";
 			}
